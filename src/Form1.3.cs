@@ -39,14 +39,12 @@ namespace QC_One_Updater
                 // Builds an OData "or" group of customer numbers that is appended to both outbound
                 // queries. For three rows A, B and C the text becomes " and (Sell_to_Customer_No
                 // eq 'A' or ... eq 'B' or ... eq 'C')", URL-encoded.
-                if (custRowcount > 1)
+                if (custRowcount > 0)
 
                 {
                     while (custCounter < custRowcount)
                     {
-                        // This branch can never run, because the loop is only entered when
-                        // custRowcount is above 1; a single customer row therefore adds no
-                        // customer filter.
+                        // A single customer row gives a plain filter, with no parenthesis.
                         if (custCounter == 0 && custRowcount == 1)
                         {
                             // Cell values are pasted into the URL without escaping, so a customer

@@ -72,10 +72,10 @@ namespace QC_One_Updater
 
                     dgv_SalesHeader.Rows.Clear();
 
-                    // The customer filter is built only when the grid has more than one row. With
-                    // rows A, B and C it appends: and (Sell_to_Customer_No eq 'A' or
+                    // The customer filter is built when the grid has any row. With rows A, B and C
+                    // it appends: and (Sell_to_Customer_No eq 'A' or
                     // Sell_to_Customer_No eq 'B' or Sell_to_Customer_No eq 'C').
-                    if (param_rows > 1)
+                    if (param_rows > 0)
                     {
                         while (k < param_rows)
                         {
@@ -277,7 +277,6 @@ namespace QC_One_Updater
                         {
                             int s1 = 0;
                             int param_rows1 = dgv_CustomerIDS.RowCount;
-                            dgv_SalesHeader.Rows.Clear();
                             // This value is used when the customer is not found in
                             // dgv_CustomerIDS. Otherwise it is replaced by column 2 of the first
                             // matching customer row.
@@ -601,7 +600,7 @@ namespace QC_One_Updater
 
                     dgv_SalesHeader.Rows.Clear();
 
-                    if (param_rows > 1)
+                    if (param_rows > 0)
                     {
                         while (k < param_rows)
                         {
@@ -771,7 +770,6 @@ namespace QC_One_Updater
                         {
                             int s1 = 0;
                             int param_rows1 = dgv_CustomerIDS.RowCount;
-                            dgv_SalesHeader.Rows.Clear();
                             int a1 = 844288;
                             while (s1 < param_rows1)
                             {
@@ -1625,9 +1623,7 @@ namespace QC_One_Updater
                         string q13 = "";
                         while (r3 < s3)
                         {
-                            // Unlike the other branches, the item code is compared without
-                            // trimming, so padded codes in the grid will not match.
-                            if (dgv_ITEMS.Rows[r3].Cells[0].Value.ToString() == q22)
+                            if (dgv_ITEMS.Rows[r3].Cells[0].Value.ToString().Trim() == q22)
                             {
                                 q23 = dgv_ITEMS.Rows[r3].Cells[1].Value.ToString();
                                 q24 = dgv_ITEMS.Rows[r3].Cells[2].Value.ToString();
