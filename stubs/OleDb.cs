@@ -9,15 +9,13 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbConnection
     {
-        private readonly string dataSource;
-
         public OleDbConnection(string connectionString)
         {
             var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
-            dataSource = (string)builder["Data Source"];
+            DataSource = (string)builder["Data Source"];
         }
 
-        internal string DataSource => dataSource;
+        internal string DataSource { get; }
 
         public void Close()
         {
