@@ -78,9 +78,7 @@ namespace QC_One_Updater.Tests
                 Assert.Equal(new[] { "SO1003", "SO1004" }, Lines(window, Order));
                 Assert.Equal(new[] { "A0100", "A0200" }, Lines(window, Item));
                 Assert.Equal(new[] { "USER02", "USER02" }, Lines(window, Inspector));
-                var users = window.Get<ComboBox>("comboBox3");
-                users.SelectedItem = "DC2";
-                Window.Raise(users, "OnDropDownClosed");
+                window.Load("Outbound", "DC2");
                 Assert.Equal(new[] { "SO1003" }, Lines(window, Order));
                 Assert.Equal(new[] { "A0300" }, Lines(window, Item));
                 Assert.Equal(new[] { "DC2" }, Lines(window, Inspector));

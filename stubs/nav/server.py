@@ -7,7 +7,6 @@ applies $filter, $select and $orderby, and refuses (401) a request whose Authori
 not "Basic " + the configured credential. A value "@day+N" in data.json is a date N days from
 the day the server starts ("@day+NTHH:MM:SS" with a time).
 """
-import argparse
 import datetime
 import json
 import os
@@ -87,17 +86,13 @@ class Filter:
         return lambda record: any(part(record) for part in parts)
 
     def conjunction(self):
-        parts = [self.unary()]
+        parts = [self.comparison()]
         while self.peek("name", "and"):
             self.take()
-            parts.append(self.unary())
+            parts.append(self.comparison())
         return lambda record: all(part(record) for part in parts)
 
-    def unary(self):
-        if self.peek("name", "not"):
-            self.take()
-            inner = self.unary()
-            return lambda record: not inner(record)
+    def comparison(self):
         left = self.operand()
         if self.peek("name") and self.peek()[1] in self.COMPARE:
             compare = self.COMPARE[self.take()[1]]
@@ -120,12 +115,8 @@ class Filter:
             self.take("punct", ")")
             return lambda record: str(field(record)).startswith(str(prefix(record)))
         if kind == "name":
-            return lambda record: record[value] if value in record else fail(value)
+            return lambda record: record[value]
         return lambda record: value
-
-
-def fail(field):
-    raise ValueError("no field " + field)
 
 
 def coerce(left, right):
@@ -142,8 +133,7 @@ def query(records, params):
         keep = Filter(params["$filter"]).tree
         records = [record for record in records if keep(record)]
     if "$orderby" in params:
-        field, _, direction = params["$orderby"].partition(" ")
-        records = sorted(records, key=lambda record: float(record[field]), reverse=direction == "desc")
+        records = sorted(records, key=lambda record: float(record[params["$orderby"]]))
     if "$select" in params:
         fields = params["$select"].split(",")
         records = [{field: record[field] for field in fields} for record in records]
@@ -179,13 +169,9 @@ class Handler(BaseHTTPRequestHandler):
 
 
 def main():
-    parser = argparse.ArgumentParser(description=__doc__.splitlines()[0])
-    parser.add_argument("--port", type=int, default=7048)
-    parser.add_argument("--data", default=os.path.join(os.path.dirname(os.path.abspath(__file__)), "data.json"))
-    args = parser.parse_args()
-    with open(args.data) as source:
+    with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), "data.json")) as source:
         data = json.load(source)
-    server = ThreadingHTTPServer(("127.0.0.1", args.port), Handler)
+    server = ThreadingHTTPServer(("127.0.0.1", 7048), Handler)
     server.credential = data["credential"]
     server.sets = {name: [{field: resolve(value) for field, value in record.items()} for record in records]
                    for name, records in data["sets"].items()}
