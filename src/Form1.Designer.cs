@@ -649,8 +649,8 @@ namespace QC_One_Updater
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.gro_OrderList);
             this.Controls.Add(this.gro_DataSets);
-            this.Controls.Add(this.gro_ServerResponse);
             this.Controls.Add(this.gro_SERVERSETUP);
+            this.Controls.Add(this.gro_ServerResponse);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.label26);

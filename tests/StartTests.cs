@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.IO.Compression;
 using System.Windows.Forms;
 using NAV2QC1_Updater;
 using Xunit;
@@ -130,6 +132,36 @@ namespace QC_One_Updater.Tests
                 Assert.False(code.Enabled);
                 window.Get<Button>("button1").PerformClick();
                 Assert.False(setup.Visible);
+                Assert.True(window.Get<GroupBox>("gro_OrderList").Visible);
+            }
+        }
+
+        [Fact]
+        public void An_unusable_UOM_address_shows_the_server_setup_in_front()
+        {
+            // The UOM row's value cell (B3) takes the QC-One key row's value (shared string 23).
+            Action swap = () =>
+            {
+                using (var book = ZipFile.Open(@"X:\PowerBI\QC-One\QC-One_Creditials_DB.xlsx", ZipArchiveMode.Update))
+                {
+                    var entry = book.GetEntry("xl/worksheets/sheet1.xml");
+                    string sheet;
+                    using (var reader = new StreamReader(entry.Open())) sheet = reader.ReadToEnd();
+                    entry.Delete();
+                    using (var writer = new StreamWriter(book.CreateEntry("xl/worksheets/sheet1.xml").Open()))
+                        writer.Write(sheet.Replace("<c r=\"B3\" t=\"s\"><v>5</v>", "<c r=\"B3\" t=\"s\"><v>23</v>"));
+                }
+            };
+            using (var window = new Window(prepare: swap))
+            {
+                var setup = window.Get<GroupBox>("gro_SERVERSETUP");
+                Assert.Equal("sample-qc-one-key", window.Get<Label>("MAIN_UOM").Text);
+                Assert.Empty(window.Get<ComboBox>("comboBox1").Items);
+                Assert.False(window.Get<GroupBox>("gro_OrderList").Visible);
+                Assert.Same(setup, window.Form.GetChildAtPoint(setup.Location, GetChildAtPointSkip.Invisible));
+                Assert.Equal(11, Window.Column(window.Get<DataGridView>("dataGridView1"), 0).Length);
+                Assert.Equal(new[] { "USER02", "USER03" }, Window.Column(window.Get<DataGridView>("dgv_EMAIL"), 0));
+                window.Get<Button>("button1").PerformClick();
                 Assert.True(window.Get<GroupBox>("gro_OrderList").Visible);
             }
         }

@@ -58,7 +58,7 @@ namespace QC_One_Updater.Tests
         public readonly string Local;
         public readonly List<string> Boxes = new List<string>();
 
-        public Window(bool share = true, bool local = false)
+        public Window(bool share = true, bool local = false, Action prepare = null)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Local = folder + "/local/";
@@ -70,6 +70,7 @@ namespace QC_One_Updater.Tests
                 if (share) File.Copy(sample, @"X:\PowerBI\QC-One\" + book);
                 if (local) File.Copy(sample, Local + book);
             }
+            prepare?.Invoke();
             typeof(Form1).GetField("desktob", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, Local);
             // A message box is modal: note its text and close it, as a person clicking OK would.
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
