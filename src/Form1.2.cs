@@ -27,9 +27,9 @@ namespace QC_One_Updater
                 MessageBox.Show(ex.Message);
             }
 
-            if (!File.Exists(serverob + "QC-One_Customer_DB.xlsx") || !File.Exists(serverob + "QC-One_Items_DB.xlsx"))
+            if (!File.Exists(serverob + "QC-One_Customer_DB.xlsx") || !File.Exists(serverob + "QC-One_Items_DB.xlsx") || !File.Exists(serverob + "QC-One_Creditials_DB.xlsx"))
             {
-                if (!File.Exists(desktob + "QC-One_Customer_DB.xlsx") || !File.Exists(desktob + "QC-One_Items_DB.xlsx"))
+                if (!File.Exists(desktob + "QC-One_Customer_DB.xlsx") || !File.Exists(desktob + "QC-One_Items_DB.xlsx") || !File.Exists(desktob + "QC-One_Creditials_DB.xlsx"))
                 {
                     MessageBox.Show("Not connected to the database.\n\nPlus no local database installed.  \nPlease contact your administrator.", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MessageBox.Show("You must now exit.", "Must Exit", MessageBoxButtons.OK, MessageBoxIcon.Hand);
