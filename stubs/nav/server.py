@@ -79,18 +79,18 @@ class Filter:
         return token
 
     def disjunction(self):
-        parts = [self.conjunction()]
-        while self.peek("name", "or"):
-            self.take()
-            parts.append(self.conjunction())
-        return lambda record: any(part(record) for part in parts)
+        return self.chain("or", self.conjunction, any)
 
     def conjunction(self):
-        parts = [self.comparison()]
-        while self.peek("name", "and"):
+        return self.chain("and", self.comparison, all)
+
+    def chain(self, word, parse, combine):
+        """Parses parts joined by the word; the predicate combines their results (any or all)."""
+        parts = [parse()]
+        while self.peek("name", word):
             self.take()
-            parts.append(self.comparison())
-        return lambda record: all(part(record) for part in parts)
+            parts.append(parse())
+        return lambda record: combine(part(record) for part in parts)
 
     def comparison(self):
         left = self.operand()
