@@ -17,9 +17,9 @@ namespace QC_One_Updater
             int fill_exit = 0;
             try
             {
-                if (!Directory.Exists(desktob))
+                if (!Directory.Exists(localFolder))
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(desktob);
+                    DirectoryInfo di = Directory.CreateDirectory(localFolder);
                 }
             }
             catch (IOException ex)
@@ -27,9 +27,9 @@ namespace QC_One_Updater
                 MessageBox.Show(ex.Message);
             }
 
-            if (!File.Exists(serverob + "QC-One_Customer_DB.xlsx") || !File.Exists(serverob + "QC-One_Items_DB.xlsx") || !File.Exists(serverob + "QC-One_Creditials_DB.xlsx"))
+            if (!File.Exists(serverFolder + "QC-One_Customer_DB.xlsx") || !File.Exists(serverFolder + "QC-One_Items_DB.xlsx") || !File.Exists(serverFolder + "QC-One_Creditials_DB.xlsx"))
             {
-                if (!File.Exists(desktob + "QC-One_Customer_DB.xlsx") || !File.Exists(desktob + "QC-One_Items_DB.xlsx") || !File.Exists(desktob + "QC-One_Creditials_DB.xlsx"))
+                if (!File.Exists(localFolder + "QC-One_Customer_DB.xlsx") || !File.Exists(localFolder + "QC-One_Items_DB.xlsx") || !File.Exists(localFolder + "QC-One_Creditials_DB.xlsx"))
                 {
                     MessageBox.Show("Not connected to the database.\n\nPlus no local database installed.  \nPlease contact your administrator.", "Database Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     MessageBox.Show("You must now exit.", "Must Exit", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -43,9 +43,9 @@ namespace QC_One_Updater
             else
             {
                 //refresh copy of the local databse
-                File.Copy(serverob + "QC-One_Customer_DB.xlsx", desktob + "QC-One_Customer_DB.xlsx", true);
-                File.Copy(serverob + "QC-One_Items_DB.xlsx", desktob + "QC-One_Items_DB.xlsx", true);
-                File.Copy(serverob + "QC-One_Creditials_DB.xlsx", desktob + "QC-One_Creditials_DB.xlsx", true);
+                File.Copy(serverFolder + "QC-One_Customer_DB.xlsx", localFolder + "QC-One_Customer_DB.xlsx", true);
+                File.Copy(serverFolder + "QC-One_Items_DB.xlsx", localFolder + "QC-One_Items_DB.xlsx", true);
+                File.Copy(serverFolder + "QC-One_Creditials_DB.xlsx", localFolder + "QC-One_Creditials_DB.xlsx", true);
             }
 
             //if error on screen - exit
@@ -124,7 +124,7 @@ namespace QC_One_Updater
             dgv_SalesHeader.Columns[42].HeaderText = "ParameterValue";
             string sheetName2 = "Items";
             string link_Database2;
-            link_Database2 = desktob + "QC-One_Items_DB.xlsx";
+            link_Database2 = localFolder + "QC-One_Items_DB.xlsx";
             string excelConnectionString2 = @"Provider=Microsoft.ACE.OLEDB.12.0;" +
             "Data Source=" + link_Database2 + ";Extended Properties=Excel 12.0;";
             //Create Connection to Excel Workbook
@@ -140,7 +140,7 @@ namespace QC_One_Updater
             //do the connections to the DB
             string sheetName1 = "Customers";
             string link_Database1;
-            link_Database1 = desktob + "QC-One_Customer_DB.xlsx";
+            link_Database1 = localFolder + "QC-One_Customer_DB.xlsx";
             string excelConnectionString1 = @"Provider=Microsoft.ACE.OLEDB.12.0;" +
             "Data Source=" + link_Database1 + ";Extended Properties=Excel 12.0;";
             //Create Connection to Excel Workbook
@@ -155,7 +155,7 @@ namespace QC_One_Updater
 
             string sheetName3 = "Creditials";
             string link_Database3;
-            link_Database3 = desktob + "QC-One_Creditials_DB.xlsx";
+            link_Database3 = localFolder + "QC-One_Creditials_DB.xlsx";
             string excelConnectionString3 = @"Provider=Microsoft.ACE.OLEDB.12.0;" +
             "Data Source=" + link_Database3 + ";Extended Properties=Excel 12.0;";
             //Create Connection to Excel Workbook

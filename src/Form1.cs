@@ -117,12 +117,12 @@ namespace QC_One_Updater
         /// Per-user working folder under the Documents folder. The trailing backslash lets file
         /// names be appended directly without a separator.
         /// </summary>
-        private string desktob = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\QC-One\\";
+        private string localFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + "\\QC-One\\";
         /// <summary>
-        /// Fixed mapped-drive path with a trailing backslash, like desktob. It only resolves on
+        /// Fixed mapped-drive path with a trailing backslash, like localFolder. It only resolves on
         /// machines where that drive letter is mapped.
         /// </summary>
-        private string serverob = @"X:\PowerBI\QC-One\";
+        private string serverFolder = @"X:\PowerBI\QC-One\";
         private string hash = "YOUR_HASH_KEY";
         /// <summary>
         /// Controls must be created by InitializeComponent before label26 can be written, so the

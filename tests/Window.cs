@@ -71,7 +71,7 @@ namespace QC_One_Updater.Tests
                 if (local) File.Copy(sample, Local + book);
             }
             prepare?.Invoke();
-            typeof(Form1).GetField("desktob", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, Local);
+            typeof(Form1).GetField("localFolder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, Local);
             // A message box is modal: note its text and close it, as a person clicking OK would.
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
