@@ -348,11 +348,10 @@ namespace QC_One_Updater
                             string q24 = "";
                             string q25 = "";
                             string cust = "";
-                            var client4 = new RestSharp.RestClient();
                             // Lines are limited to the current order, items whose number starts with
                             // A, and a positive outstanding quantity. They are sorted by Line_No, so
                             // grid order follows the document.
-                            client4 = new RestSharp.RestClient(MAIN_SALESLINE.Text + "?$select=Document_No,Sell_to_Customer_No,No,Location_Code,Quantity,Line_No&$filter=Document_No%20eq%20%27"
+                            var client4 = new RestSharp.RestClient(MAIN_SALESLINE.Text + "?$select=Document_No,Sell_to_Customer_No,No,Location_Code,Quantity,Line_No&$filter=Document_No%20eq%20%27"
                                 + param1 + "%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')&$orderby=Line_No");
                             client4.Timeout = -1;
                             {
@@ -820,8 +819,7 @@ namespace QC_One_Updater
                             string q24 = "";
                             string q25 = "";
                             string cust = "";
-                            var client4 = new RestSharp.RestClient();
-                            client4 = new RestSharp.RestClient(MAIN_SALESLINE.Text + "?$select=Document_No,Sell_to_Customer_No,No,Location_Code,Quantity,Line_No&$filter=Document_No%20eq%20%27" + param1 + "%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')&$orderby=Line_No");
+                            var client4 = new RestSharp.RestClient(MAIN_SALESLINE.Text + "?$select=Document_No,Sell_to_Customer_No,No,Location_Code,Quantity,Line_No&$filter=Document_No%20eq%20%27" + param1 + "%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')&$orderby=Line_No");
                             client4.Timeout = -1;
                             {
                                 var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
@@ -1179,10 +1177,9 @@ namespace QC_One_Updater
                         string q24 = "";
                         string q25 = "";
 
-                        var client4 = new RestSharp.RestClient();
                         // Lines whose description equals *DUMP* or *NO2* are excluded in the filter
                         // sent to the service.
-                        client4 = new RestSharp.RestClient(MAIN_PRODUCTIONLINES.Text + "?$select=Prod_Order_No,Item_No,Description,Location_Code,Starting_Date_Time,Quantity&$filter=Prod_Order_No%20eq%20%27" + param1 + "%27%20and%20startswith(Item_No,'A')%20and%20Description%20ne%20%27*DUMP*%27%20and%20Description%20ne%20%27*NO2*%27");
+                        var client4 = new RestSharp.RestClient(MAIN_PRODUCTIONLINES.Text + "?$select=Prod_Order_No,Item_No,Description,Location_Code,Starting_Date_Time,Quantity&$filter=Prod_Order_No%20eq%20%27" + param1 + "%27%20and%20startswith(Item_No,'A')%20and%20Description%20ne%20%27*DUMP*%27%20and%20Description%20ne%20%27*NO2*%27");
                         client4.Timeout = -1;
                         var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
                         withBlock.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
@@ -1546,10 +1543,9 @@ namespace QC_One_Updater
                         // There is no location override in this branch, so each line inherits the
                         // header's user.
                         q3 = dgv_SalesHeader.Rows[t1].Cells[10].Value.ToString();
-                        var client4 = new RestSharp.RestClient();
                         // Purchase lines are limited to items starting with A on the current document.
                         // Quantity is not filtered here.
-                        client4 = new RestSharp.RestClient(MAIN_PURCHASELINE.Text + "?$select=Document_No,No,Location_Code,Quantity&$filter=startswith(No,'A')%20and%20Document_No%20eq%20%27" + param1 + "%27");
+                        var client4 = new RestSharp.RestClient(MAIN_PURCHASELINE.Text + "?$select=Document_No,No,Location_Code,Quantity&$filter=startswith(No,'A')%20and%20Document_No%20eq%20%27" + param1 + "%27");
                         client4.Timeout = -1;
                         {
                             var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);

@@ -71,12 +71,10 @@ namespace QC_One_Updater
                     }
                 }
 
-                var client = new RestClient();
-
                 // The window runs from today at 00:00 to five days later at 00:00, inclusive.
                 // Users already on shipped orders and blank user IDs are filtered out on the
                 // server side.
-                client = new RestClient(MAIN_SALEHEADER.Text + "?$select=Assigned_User_ID&$filter=(IBNAT_Appoint_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + date2 + "T00:00:00.0000000%27)%20and%20Completely_Shipped36869%20eq%20false%20and%20Assigned_User_ID%20ne%20%27%27" + custDownload);
+                var client = new RestClient(MAIN_SALEHEADER.Text + "?$select=Assigned_User_ID&$filter=(IBNAT_Appoint_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + date2 + "T00:00:00.0000000%27)%20and%20Completely_Shipped36869%20eq%20false%20and%20Assigned_User_ID%20ne%20%27%27" + custDownload);
 
                 // A value of -1 sets no timeout, so the UI thread blocks for as long as the server
                 // takes to respond.
@@ -136,11 +134,9 @@ namespace QC_One_Updater
                     logging++;
                 }
 
-                var client1 = new RestClient();
-
                 // Adds location codes from open sales lines to the same list as the user IDs. The
                 // shipment dates and customer filter match the header query above.
-                client1 = new RestClient(MAIN_SALESLINE.Text + "?$select=Location_Code,Outstanding_Quantity,Shipment_Date,Sell_to_Customer_No&$filter=Location_Code%20ne%20%27NFFSALESDC%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')%20and%20(Shipment_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27%20and%20Shipment_Date%20le%20DateTime%27" + date2 + "T00:00:00.0000000%27)" + custDownload + "&$orderby=Line_No");
+                var client1 = new RestClient(MAIN_SALESLINE.Text + "?$select=Location_Code,Outstanding_Quantity,Shipment_Date,Sell_to_Customer_No&$filter=Location_Code%20ne%20%27NFFSALESDC%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')%20and%20(Shipment_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27%20and%20Shipment_Date%20le%20DateTime%27" + date2 + "T00:00:00.0000000%27)" + custDownload + "&$orderby=Line_No");
                 client1.Timeout = -1;
                 var request1 = new RestRequest(Method.GET);
                 request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
@@ -195,12 +191,10 @@ namespace QC_One_Updater
                 string temp = "";
                 string Production_Order_Header = "";
 
-                var client2 = new RestClient();
-
                 // Starting_Date has only a lower bound of today, so every future production order
                 // counts. The other selected fields are ignored, because only Assigned_User_ID is
                 // parsed.
-                client2 = new RestClient(MAIN_PRODUCTIONHEADER.Text + "?$select=No,Location_Code,Starting_Time,Starting_Date,Assigned_User_ID&$filter=Assigned_User_ID%20ne%20%27%27%20and%20Starting_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27");
+                var client2 = new RestClient(MAIN_PRODUCTIONHEADER.Text + "?$select=No,Location_Code,Starting_Time,Starting_Date,Assigned_User_ID&$filter=Assigned_User_ID%20ne%20%27%27%20and%20Starting_Date%20ge%20DateTime%27" + date1 + "T00:00:00.0000000%27");
                 client2.Timeout = -1;
                 var request2 = new RestRequest(Method.GET);
                 request2.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
@@ -257,10 +251,8 @@ namespace QC_One_Updater
                 string temp = "";
                 string Purchase_Receipts_Header = "";
 
-                var client2 = new RestClient();
-
                 // Inbound has no date window. Only blank user IDs and USER01 are excluded.
-                client2 = new RestClient(MAIN_PURCHASEHEADER.Text + "?$select=Assigned_User_ID&$filter=Assigned_User_ID%20ne%20%27%27%20and%20Assigned_User_ID%20ne%20%27USER01%27");
+                var client2 = new RestClient(MAIN_PURCHASEHEADER.Text + "?$select=Assigned_User_ID&$filter=Assigned_User_ID%20ne%20%27%27%20and%20Assigned_User_ID%20ne%20%27USER01%27");
                 client2.Timeout = -1;
                 var request2 = new RestRequest(Method.GET);
                 request2.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
