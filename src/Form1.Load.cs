@@ -408,7 +408,7 @@ namespace QC_One_Updater
                 "%20or%20startswith(Item_No,'A04'))");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", @"Basic " + MAIN_AUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response = client.Execute(request);
                 responseString3 = response.Content;
                 int loop3 = 1;
@@ -451,7 +451,7 @@ namespace QC_One_Updater
                     "%20or%20startswith(Item_No,'A09'))");
                 client.Timeout = -1;
                 request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", @"Basic " + MAIN_AUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 response = client.Execute(request);
                 responseString3 = response.Content;
                 loop3 = 1;
@@ -493,7 +493,7 @@ namespace QC_One_Updater
                     "%20or%20startswith(Item_No,'A4'))");
                 client.Timeout = -1;
                 request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", @"Basic " + MAIN_AUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 response = client.Execute(request);
                 responseString3 = response.Content;
                 loop3 = 1;
@@ -530,7 +530,7 @@ namespace QC_One_Updater
                     "&$filter=Code%20eq%20%27PLT%27%20and%20(startswith(Item_No,'A5'))");
                 client.Timeout = -1;
                 request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", @"Basic " + MAIN_AUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 response = client.Execute(request);
                 responseString3 = response.Content;
                 loop3 = 1;
@@ -578,7 +578,7 @@ namespace QC_One_Updater
                     "&$filter=Email%20ne%20%27%27");
                 client.Timeout = -1;
                 var request = new RestRequest(Method.GET);
-                request.AddHeader("Authorization", @"Basic " + MAIN_AUTHO.Text + "");
+                request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response = client.Execute(request);
                 responseString3 = response.Content;
                 int loop3 = 1;

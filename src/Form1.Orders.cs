@@ -117,7 +117,7 @@ namespace QC_One_Updater
                         var request1 = new RestSharp.RestRequest(RestSharp.Method.GET);
                         // MAIN_AUTHO is sent as the Basic credential exactly as typed, so it must
                         // already be in encoded form.
-                        request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
+                        request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                         RestSharp.IRestResponse response1 = client1.Execute(request1);
                         // Content is read without checking the status code. An error body simply
                         // yields no matching keys and no rows.
@@ -355,9 +355,9 @@ namespace QC_One_Updater
                                 + param1 + "%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')&$orderby=Line_No");
                             client4.Timeout = -1;
                             {
-                                var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
-                                withBlock.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
-                                RestSharp.IRestResponse response4 = client4.Execute(request: withBlock);
+                                var request4 = new RestSharp.RestRequest(RestSharp.Method.GET);
+                                request4.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
+                                RestSharp.IRestResponse response4 = client4.Execute(request4);
                                 qc2 = response4.Content;
                             }
                             u1 = 1;
@@ -633,7 +633,7 @@ namespace QC_One_Updater
 
                         client1.Timeout = -1;
                         var request1 = new RestSharp.RestRequest(RestSharp.Method.GET);
-                        request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
+                        request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                         RestSharp.IRestResponse response1 = client1.Execute(request1);
                         qc1 = response1.Content;
 
@@ -822,9 +822,9 @@ namespace QC_One_Updater
                             var client4 = new RestSharp.RestClient(MAIN_SALESLINE.Text + "?$select=Document_No,Sell_to_Customer_No,No,Location_Code,Quantity,Line_No&$filter=Document_No%20eq%20%27" + param1 + "%27%20and%20Outstanding_Quantity%20gt%200%20and%20startswith(No,'A')&$orderby=Line_No");
                             client4.Timeout = -1;
                             {
-                                var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
-                                withBlock.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
-                                RestSharp.IRestResponse response4 = client4.Execute(request: withBlock);
+                                var request4 = new RestSharp.RestRequest(RestSharp.Method.GET);
+                                request4.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
+                                RestSharp.IRestResponse response4 = client4.Execute(request4);
                                 qc2 = response4.Content;
                             }
                             u1 = 1;
@@ -1063,7 +1063,7 @@ namespace QC_One_Updater
                     var client1 = new RestSharp.RestClient(MAIN_PRODUCTIONHEADER.Text + "?$select=No,IBNAT_Customer_No,Assigned_User_ID,Starting_Date,Location_Code&$filter=Starting_Date%20ge%20DateTime%27" + date + "T00:00:00.0000000%27%20and%20Assigned_User_ID%20ne%20%27%27%20and%20Assigned_User_ID%20eq%20%27" + type2 + "%27");
                     client1.Timeout = -1;
                     var request1 = new RestSharp.RestRequest(RestSharp.Method.GET);
-                    request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
+                    request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                     RestSharp.IRestResponse response1 = client1.Execute(request1);
                     qc1 = response1.Content;
 
@@ -1181,9 +1181,9 @@ namespace QC_One_Updater
                         // sent to the service.
                         var client4 = new RestSharp.RestClient(MAIN_PRODUCTIONLINES.Text + "?$select=Prod_Order_No,Item_No,Description,Location_Code,Starting_Date_Time,Quantity&$filter=Prod_Order_No%20eq%20%27" + param1 + "%27%20and%20startswith(Item_No,'A')%20and%20Description%20ne%20%27*DUMP*%27%20and%20Description%20ne%20%27*NO2*%27");
                         client4.Timeout = -1;
-                        var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
-                        withBlock.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
-                        RestSharp.IRestResponse response4 = client4.Execute(request: withBlock);
+                        var request4 = new RestSharp.RestRequest(RestSharp.Method.GET);
+                        request4.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
+                        RestSharp.IRestResponse response4 = client4.Execute(request4);
                         qc2 = response4.Content;
                         int u1 = 1;
                         while (u1 != 0)
@@ -1422,7 +1422,7 @@ namespace QC_One_Updater
 
                     client1.Timeout = -1;
                     var request1 = new RestSharp.RestRequest(RestSharp.Method.GET);
-                    request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
+                    request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                     RestSharp.IRestResponse response1 = client1.Execute(request1);
                     qc1 = response1.Content;
 
@@ -1548,9 +1548,9 @@ namespace QC_One_Updater
                         var client4 = new RestSharp.RestClient(MAIN_PURCHASELINE.Text + "?$select=Document_No,No,Location_Code,Quantity&$filter=startswith(No,'A')%20and%20Document_No%20eq%20%27" + param1 + "%27");
                         client4.Timeout = -1;
                         {
-                            var withBlock = new RestSharp.RestRequest(RestSharp.Method.GET);
-                            withBlock.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text + "");
-                            RestSharp.IRestResponse response4 = client4.Execute(request: withBlock);
+                            var request4 = new RestSharp.RestRequest(RestSharp.Method.GET);
+                            request4.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
+                            RestSharp.IRestResponse response4 = client4.Execute(request4);
                             qc2 = response4.Content;
                         }
                         u1 = 1;
