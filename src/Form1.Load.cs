@@ -418,9 +418,9 @@ namespace QC_One_Updater
                     qc_QTY_UNIT_MEASURE = "";
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_Item_No = pn_string[0].ToString();
+                        qc_Item_No = pn_string[0];
                     }
                     catch
                     {
@@ -428,9 +428,9 @@ namespace QC_One_Updater
                     }
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0].ToString()).ToString("0");
+                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0]).ToString("0");
                     }
                     catch
                     {
@@ -461,9 +461,9 @@ namespace QC_One_Updater
                     qc_QTY_UNIT_MEASURE = "";
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_Item_No = pn_string[0].ToString();
+                        qc_Item_No = pn_string[0];
                     }
                     catch
                     {
@@ -471,9 +471,9 @@ namespace QC_One_Updater
                     }
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0].ToString()).ToString("0");
+                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0]).ToString("0");
                     }
                     catch
                     {
@@ -503,9 +503,9 @@ namespace QC_One_Updater
                     qc_QTY_UNIT_MEASURE = "";
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_Item_No = pn_string[0].ToString();
+                        qc_Item_No = pn_string[0];
                     }
                     catch
                     {
@@ -513,9 +513,9 @@ namespace QC_One_Updater
                     }
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0].ToString()).ToString("0");
+                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0]).ToString("0");
                     }
                     catch
                     {
@@ -540,9 +540,9 @@ namespace QC_One_Updater
                     qc_QTY_UNIT_MEASURE = "";
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Item_No\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_Item_No = pn_string[0].ToString();
+                        qc_Item_No = pn_string[0];
                     }
                     catch
                     {
@@ -550,9 +550,9 @@ namespace QC_One_Updater
                     }
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Qty_per_Unit_of_Measure\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0].ToString()).ToString("0");
+                        qc_QTY_UNIT_MEASURE = Convert.ToDecimal(pn_string[0]).ToString("0");
                     }
                     catch
                     {
@@ -590,9 +590,9 @@ namespace QC_One_Updater
                     qc_User = "";
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"User_ID\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"User_ID\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_User = pn_string[0].ToString();
+                        qc_User = pn_string[0];
                     }
                     catch
                     {
@@ -600,9 +600,9 @@ namespace QC_One_Updater
                     }
                     try
                     {
-                        holding_string3 = responseString3.Split(new string[] { "\"Email\":\"" }, StringSplitOptions.None)[loop3].ToString();
+                        holding_string3 = responseString3.Split(new string[] { "\"Email\":\"" }, StringSplitOptions.None)[loop3];
                         string[] pn_string = holding_string3.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        qc_EMAIL = pn_string[0].ToString();
+                        qc_EMAIL = pn_string[0];
                     }
                     catch
                     {

@@ -99,11 +99,11 @@ namespace QC_One_Updater
                         // When the index runs past the last piece, the exception is the only exit
                         // from the loop. An empty or failed response yields no pieces after 0, so
                         // nothing gets added.
-                        temp = log2[logging].ToString();
+                        temp = log2[logging];
                         // The value ends at the next double quote. An escaped quote inside the
                         // JSON string would cut it short.
                         String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Whse_Shipment_Header = log3[0].ToString();
+                        Whse_Shipment_Header = log3[0];
 
 
                     }
@@ -150,11 +150,11 @@ namespace QC_One_Updater
                         try
                         {
                             String[] log8 = xml.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
-                            temp = log8[logging1].ToString();
+                            temp = log8[logging1];
                             // The value ends at the first quote-comma pair. This depends on
                             // Location_Code not being the last field of its JSON object.
                             String[] log88 = temp.Split(new string[] { "\"," }, StringSplitOptions.None);
-                            ws1 = log88[0].ToString();
+                            ws1 = log88[0];
                         }
                         catch
                         {
@@ -208,9 +208,9 @@ namespace QC_One_Updater
                     try
                     {
                         String[] log2 = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
-                        temp = log2[logging].ToString();
+                        temp = log2[logging];
                         String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Production_Order_Header = log3[0].ToString();
+                        Production_Order_Header = log3[0];
 
 
                     }
@@ -266,9 +266,9 @@ namespace QC_One_Updater
                     try
                     {
                         String[] log2 = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
-                        temp = log2[logging].ToString();
+                        temp = log2[logging];
                         String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Purchase_Receipts_Header = log3[0].ToString();
+                        Purchase_Receipts_Header = log3[0];
 
 
                     }
