@@ -19,7 +19,7 @@ namespace QC_One_Updater
             {
                 if (!Directory.Exists(localFolder))
                 {
-                    DirectoryInfo di = Directory.CreateDirectory(localFolder);
+                    Directory.CreateDirectory(localFolder);
                 }
             }
             catch (IOException ex)
@@ -396,7 +396,6 @@ namespace QC_One_Updater
             string holding_string3;
             try
             {
-                string responseString = "";
                 string responseString3 = "";
                 var client = new RestClient(MAIN_UOM.Text +
                 "?$select=Item_No,Code,Qty_per_Unit_of_Measure" +
@@ -440,7 +439,6 @@ namespace QC_One_Updater
                     loop3++;
                 }
                 responseString3 = "";
-                responseString = "";
                 client = new RestClient(MAIN_UOM.Text +
                     "?$select=Item_No,Code,Qty_per_Unit_of_Measure" +
                     "&$filter=Code%20eq%20%27PLT%27%20and%20" +
@@ -483,7 +481,6 @@ namespace QC_One_Updater
                     loop3++;
                 }
                 responseString3 = "";
-                responseString = "";
                 client = new RestClient(MAIN_UOM.Text +
                     "?$select=Item_No,Code,Qty_per_Unit_of_Measure" +
                     "&$filter=Code%20eq%20%27PLT%27%20" +
@@ -524,7 +521,6 @@ namespace QC_One_Updater
                     loop3++;
                 }
                 responseString3 = "";
-                responseString = "";
                 client = new RestClient(MAIN_UOM.Text +
                     "?$select=Item_No,Code,Qty_per_Unit_of_Measure" +
                     "&$filter=Code%20eq%20%27PLT%27%20and%20(startswith(Item_No,'A5'))");
