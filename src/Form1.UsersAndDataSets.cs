@@ -30,8 +30,8 @@ namespace QC_One_Updater
                 string date1 = lab_Date.Text;
                 string date2 = DateTime.Now.AddDays(5).ToString("yyyy-MM-dd");
                 string temp = "";
-                string xml = "";
-                string Whse_Shipment_Header = "";
+                string lineContent = "";
+                string assignedUser = "";
                 string custDownload = "";
                 int custCounter = 0;
                 int custRowcount = dgv_CustomerIDS.RowCount;
@@ -83,27 +83,27 @@ namespace QC_One_Updater
                 request.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response = client.Execute(request);
                 var content = response.Content;
-                int logging = 1;
+                int index = 1;
 
                 // Walks the raw JSON text instead of deserializing it. Piece N of the split is the
                 // text after the Nth "Assigned_User_ID":" marker, and piece 0 is the text before
                 // the first one.
-                while (logging != 0)
+                while (index != 0)
                 {
 
                     try
                     {
                         // The whole content is split again on every pass, so the cost grows with
                         // the square of the number of matches.
-                        String[] log2 = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
+                        String[] pieces = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
                         // When the index runs past the last piece, the exception is the only exit
                         // from the loop. An empty or failed response yields no pieces after 0, so
                         // nothing gets added.
-                        temp = log2[logging];
+                        temp = pieces[index];
                         // The value ends at the next double quote. An escaped quote inside the
                         // JSON string would cut it short.
-                        String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Whse_Shipment_Header = log3[0];
+                        String[] parts = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
+                        assignedUser = parts[0];
 
 
                     }
@@ -112,7 +112,7 @@ namespace QC_One_Updater
                         break;
                     }
 
-                    if (listBox1.Items.Contains(Whse_Shipment_Header) == true)
+                    if (listBox1.Items.Contains(assignedUser) == true)
                     {
 
                     }
@@ -120,18 +120,18 @@ namespace QC_One_Updater
                     {
                         // Empty values and the literal "DONE" are skipped. listBox1 doubles as the
                         // dedupe set for comboBox3, so the two lists stay in step.
-                        if (Whse_Shipment_Header == "DONE" || Whse_Shipment_Header == "")
+                        if (assignedUser == "DONE" || assignedUser == "")
                         {
 
                         }
                         else
                         {
-                            listBox1.Items.Add(Whse_Shipment_Header);
-                            comboBox3.Items.Add(Whse_Shipment_Header);
+                            listBox1.Items.Add(assignedUser);
+                            comboBox3.Items.Add(assignedUser);
                         }
                     }
 
-                    logging++;
+                    index++;
                 }
 
                 // Adds location codes from open sales lines to the same list as the user IDs. The
@@ -141,20 +141,20 @@ namespace QC_One_Updater
                 var request1 = new RestRequest(Method.GET);
                 request1.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response1 = client1.Execute(request1);
-                xml = response1.Content;
-                int logging1 = 1;
-                while (logging1 != 0)
+                lineContent = response1.Content;
+                int lineIndex = 1;
+                while (lineIndex != 0)
                 {
                     {
-                        string ws1 = "";
+                        string locationCode = "";
                         try
                         {
-                            String[] log8 = xml.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
-                            temp = log8[logging1];
+                            String[] pieces = lineContent.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
+                            temp = pieces[lineIndex];
                             // The value ends at the first quote-comma pair. This depends on
                             // Location_Code not being the last field of its JSON object.
-                            String[] log88 = temp.Split(new string[] { "\"," }, StringSplitOptions.None);
-                            ws1 = log88[0];
+                            String[] parts = temp.Split(new string[] { "\"," }, StringSplitOptions.None);
+                            locationCode = parts[0];
                         }
                         catch
                         {
@@ -163,16 +163,16 @@ namespace QC_One_Updater
 
                         // A location code that matches a user ID already in the list is not added
                         // again.
-                        if (listBox1.Items.Contains(ws1) == true)
+                        if (listBox1.Items.Contains(locationCode) == true)
                         {
                         }
                         else
                         {
-                            listBox1.Items.Add(ws1);
-                            comboBox3.Items.Add(ws1);
+                            listBox1.Items.Add(locationCode);
+                            comboBox3.Items.Add(locationCode);
                         }
 
-                        logging1++;
+                        lineIndex++;
 
 
                     }
@@ -189,7 +189,7 @@ namespace QC_One_Updater
                 lab_Date.Text = DateTime.Now.ToString("yyyy-MM-dd");
                 string date1 = lab_Date.Text;
                 string temp = "";
-                string Production_Order_Header = "";
+                string assignedUser = "";
 
                 // Starting_Date has only a lower bound of today, so every future production order
                 // counts. The other selected fields are ignored, because only Assigned_User_ID is
@@ -200,17 +200,17 @@ namespace QC_One_Updater
                 request2.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response2 = client2.Execute(request2);
                 var content = response2.Content;
-                int logging = 1;
+                int index = 1;
 
-                while (logging != 0)
+                while (index != 0)
                 {
 
                     try
                     {
-                        String[] log2 = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
-                        temp = log2[logging];
-                        String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Production_Order_Header = log3[0];
+                        String[] pieces = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
+                        temp = pieces[index];
+                        String[] parts = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
+                        assignedUser = parts[0];
 
 
                     }
@@ -219,24 +219,24 @@ namespace QC_One_Updater
                         break;
                     }
 
-                    if (listBox1.Items.Contains(Production_Order_Header) == true)
+                    if (listBox1.Items.Contains(assignedUser) == true)
                     {
 
                     }
                     else
                     {
-                        if (Production_Order_Header == "DONE" || Production_Order_Header == "")
+                        if (assignedUser == "DONE" || assignedUser == "")
                         {
 
                         }
                         else
                         {
-                            listBox1.Items.Add(Production_Order_Header);
-                            comboBox3.Items.Add(Production_Order_Header);
+                            listBox1.Items.Add(assignedUser);
+                            comboBox3.Items.Add(assignedUser);
                         }
                     }
 
-                    logging++;
+                    index++;
                 }
 
             }
@@ -249,7 +249,7 @@ namespace QC_One_Updater
 
                 lab_Date.Text = DateTime.Now.ToString("yyyy-MM-dd");
                 string temp = "";
-                string Purchase_Receipts_Header = "";
+                string assignedUser = "";
 
                 // Inbound has no date window. Only blank user IDs and USER01 are excluded.
                 var client2 = new RestClient(MAIN_PURCHASEHEADER.Text + "?$select=Assigned_User_ID&$filter=Assigned_User_ID%20ne%20%27%27%20and%20Assigned_User_ID%20ne%20%27USER01%27");
@@ -258,17 +258,17 @@ namespace QC_One_Updater
                 request2.AddHeader("Authorization", "Basic " + MAIN_AUTHO.Text);
                 IRestResponse response2 = client2.Execute(request2);
                 var content = response2.Content;
-                int logging = 1;
+                int index = 1;
 
-                while (logging != 0)
+                while (index != 0)
                 {
 
                     try
                     {
-                        String[] log2 = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
-                        temp = log2[logging];
-                        String[] log3 = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        Purchase_Receipts_Header = log3[0];
+                        String[] pieces = content.Split(new string[] { "\"Assigned_User_ID\":\"" }, StringSplitOptions.None);
+                        temp = pieces[index];
+                        String[] parts = temp.Split(new string[] { "\"" }, StringSplitOptions.None);
+                        assignedUser = parts[0];
 
 
                     }
@@ -277,24 +277,24 @@ namespace QC_One_Updater
                         break;
                     }
 
-                    if (listBox1.Items.Contains(Purchase_Receipts_Header) == true)
+                    if (listBox1.Items.Contains(assignedUser) == true)
                     {
 
                     }
                     else
                     {
-                        if (Purchase_Receipts_Header == "DONE" || Purchase_Receipts_Header == "")
+                        if (assignedUser == "DONE" || assignedUser == "")
                         {
 
                         }
                         else
                         {
-                            listBox1.Items.Add(Purchase_Receipts_Header);
-                            comboBox3.Items.Add(Purchase_Receipts_Header);
+                            listBox1.Items.Add(assignedUser);
+                            comboBox3.Items.Add(assignedUser);
                         }
                     }
 
-                    logging++;
+                    index++;
                 }
 
             }
