@@ -141,8 +141,7 @@ namespace QC_One_Updater
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Part of iNAV2QC1_Updatable. A new string is returned on every read, and it holds the
-        /// same text as ApplicationID.
+        /// Part of iNAV2QC1_Updatable. It holds the same text as ApplicationID.
         /// </summary>
         public string ApplicationName
         {
